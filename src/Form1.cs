@@ -1,0 +1,64 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+
+namespace controllo_temp
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// omega and omega_s count starts since the last backup and the last scan; each gains one
+        /// per start and is never reset here.
+        /// </summary>
+        int omega,omega_s;
+        bool k;
+        string patch = @"C:\SPB";
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            // The counters are read if either file exists, so if only one is present the other
+            // read throws.
+            if (File.Exists(patch + "\\omega.txt")||File.Exists(patch + "\\omega_s.txt"))
+            {
+                omega = int.Parse(File.ReadAllText(patch + "\\omega.txt"));
+                omega++;
+                File.WriteAllText(patch + "\\omega.txt",omega.ToString());
+                omega_s = int.Parse(File.ReadAllText(patch + "\\omega_s.txt"));
+                omega_s++;
+                File.WriteAllText(patch + "\\omega_s.txt",omega_s.ToString());
+                k = true;
+                // Both checks run even after Close, so a start past both limits shows two
+                // warnings.
+                if (omega > 30)
+                {
+                    MessageBox.Show("Non esegui un beckup da parecchio è consigliabile eseguirlo ogni 7 giorni per avere sicurezza maggiore", "Ciao");
+                    k = false;
+                    Close();
+                }
+                if(omega_s > 60)
+                {
+                    MessageBox.Show("Non esegui una scansione da parecchio è consigliabile eseguirla ogni 14 giorni per avere sicurezza maggiore", "Ciao");
+                    k = false;
+                    Close();
+                }
+                // k stays true only when no warning was shown.
+                if (k)
+                {
+                    Close();
+                }
+            }
+            else
+            {
+                // First run: both counters start at 1.
+                k = false;
+                File.WriteAllText(patch + "\\omega.txt", "1");
+                File.WriteAllText(patch + "\\omega_s.txt", "1");
+                Close();
+            }
+        }
+    }
+}
