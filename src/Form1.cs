@@ -20,9 +20,8 @@ namespace controllo_temp
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            // The counters are read if either file exists, so if only one is present the other
-            // read throws.
-            if (File.Exists(patch + "\\omega.txt")||File.Exists(patch + "\\omega_s.txt"))
+            // The counters are read only if both files exist; otherwise it is a first start.
+            if (File.Exists(patch + "\\omega.txt")&&File.Exists(patch + "\\omega_s.txt"))
             {
                 omega = int.Parse(File.ReadAllText(patch + "\\omega.txt"));
                 omega++;
