@@ -12,7 +12,7 @@ namespace controllo_temp
         /// </summary>
         int omega,omega_s;
         bool k;
-        string patch = @"C:\SPB";
+        string path = @"C:\SPB";
         public Form1()
         {
             InitializeComponent();
@@ -21,14 +21,14 @@ namespace controllo_temp
         private void Form1_Load(object sender, EventArgs e)
         {
             // The counters are read only if both files exist; otherwise it is a first start.
-            if (File.Exists(patch + "\\omega.txt")&&File.Exists(patch + "\\omega_s.txt"))
+            if (File.Exists(path + "\\omega.txt")&&File.Exists(path + "\\omega_s.txt"))
             {
-                omega = int.Parse(File.ReadAllText(patch + "\\omega.txt"));
+                omega = int.Parse(File.ReadAllText(path + "\\omega.txt"));
                 omega++;
-                File.WriteAllText(patch + "\\omega.txt",omega.ToString());
-                omega_s = int.Parse(File.ReadAllText(patch + "\\omega_s.txt"));
+                File.WriteAllText(path + "\\omega.txt",omega.ToString());
+                omega_s = int.Parse(File.ReadAllText(path + "\\omega_s.txt"));
                 omega_s++;
-                File.WriteAllText(patch + "\\omega_s.txt",omega_s.ToString());
+                File.WriteAllText(path + "\\omega_s.txt",omega_s.ToString());
                 k = true;
                 // Both checks run even after Close, so a start past both limits shows two
                 // warnings.
@@ -54,8 +54,8 @@ namespace controllo_temp
             {
                 // First run: both counters start at 1.
                 k = false;
-                File.WriteAllText(patch + "\\omega.txt", "1");
-                File.WriteAllText(patch + "\\omega_s.txt", "1");
+                File.WriteAllText(path + "\\omega.txt", "1");
+                File.WriteAllText(path + "\\omega_s.txt", "1");
                 Close();
             }
         }
