@@ -11,7 +11,7 @@ namespace controllo_temp
         /// per start and is never reset here.
         /// </summary>
         int omega,omega_s;
-        bool k;
+        bool noWarning;
         string path = @"C:\SPB";
         public Form1()
         {
@@ -29,23 +29,23 @@ namespace controllo_temp
                 omega_s = int.Parse(File.ReadAllText(path + "\\omega_s.txt"));
                 omega_s++;
                 File.WriteAllText(path + "\\omega_s.txt",omega_s.ToString());
-                k = true;
+                noWarning = true;
                 // Both checks run even after Close, so a start past both limits shows two
                 // warnings.
                 if (omega > 30)
                 {
                     MessageBox.Show("Non esegui un beckup da parecchio è consigliabile eseguirlo ogni 7 giorni per avere sicurezza maggiore", "Ciao");
-                    k = false;
+                    noWarning = false;
                     Close();
                 }
                 if(omega_s > 60)
                 {
                     MessageBox.Show("Non esegui una scansione da parecchio è consigliabile eseguirla ogni 14 giorni per avere sicurezza maggiore", "Ciao");
-                    k = false;
+                    noWarning = false;
                     Close();
                 }
-                // k stays true only when no warning was shown.
-                if (k)
+                // noWarning stays true only when no warning was shown.
+                if (noWarning)
                 {
                     Close();
                 }
@@ -53,7 +53,7 @@ namespace controllo_temp
             else
             {
                 // First run: both counters start at 1.
-                k = false;
+                noWarning = false;
                 File.WriteAllText(path + "\\omega.txt", "1");
                 File.WriteAllText(path + "\\omega_s.txt", "1");
                 Close();
